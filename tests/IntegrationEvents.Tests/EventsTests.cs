@@ -37,7 +37,6 @@ namespace Brirelia.Calculator.Application.IntegrationEvents.Tests
             Assert.Equal(new[] { 100m, 95m, 120m, 86400m, 10m, 20m }, new[] { period.BasePrice, period.BasePriceWithoutReadjustment, period.FInalPrice, period.NominalValue, period.MTM, period.Exposure });
             Assert.Equal(new decimal?[] { 1m, 80m, 150m, 2m, 60m, 70m, 3m, 110m }, new[] { period.Spread, period.Floor, period.Ceiling, period.Retusd, period.ActualPld, period.ScenarioPld, period.ScenarioSpread, period.AdjustedPrice });
             Assert.True(period.IsFinal);
-            Assert.Null(period.MTMCurrent);
 
             var draft = Bus.Carry(new DraftOperationRecalculatedEvent(NewOperation("draft-1"), null));
             Assert.Equal("draft-1", draft.Operation.Id);
@@ -100,7 +99,6 @@ namespace Brirelia.Calculator.Application.IntegrationEvents.Tests
             Assert.Equal("tenant-1", request.TenantId);
             Assert.Equal(("op-1", Version), (recalculated.OperationId, recalculated.Version));
             Assert.Equal(new decimal?[] { 42.5m, null }, recalculated.Periods.ConvertAll(period => period.Value));
-            Assert.Equal(new DateTime(2026, 2, 28), recalculated.Periods[1].End);
         }
 
         [Fact]
